@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 
 namespace L3D.Controls {
@@ -10,6 +11,14 @@ namespace L3D.Controls {
 		public Form()
 		{
 			Font = _Font;
+		}
+
+		/* A form closed in its Load event is not shown: Mono raises Shown for it all the same, .NET does not. */
+		protected override void OnShown(EventArgs e)
+		{
+			if (!IsDisposed) {
+				base.OnShown(e);
+			}
 		}
 	}
 
