@@ -121,7 +121,7 @@ int aw_init(int build)
 {
 	if (build != AW_BUILD)
 		return RC_VERSION_MISMATCH;
-	if (citizen_count == 0) {
+	if (last_number == 0) {
 		const char *password = getenv("AW_ADMIN_PASSWORD");
 		citizens = calloc(1, sizeof(citizen));
 		citizens[0].number = last_number = 1;
