@@ -22,10 +22,8 @@ namespace CitizenBuilder.Forms {
 			AddExpirationTypeComboBox.SelectedIndex = 0;
 			ChangePasswordTypeComboBox.SelectedIndex = 1;
 			ChangeExpirationTypeComboBox.SelectedIndex = 0;
-			AddExpirationDateTimePicker.Value = new DateTime(
-				DateTime.Today.Year + 1, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, DateTimeKind.Local);
-			ChangeExpirationDateTimePicker.Value = new DateTime(
-				DateTime.Today.Year + 1, DateTime.Today.Month, DateTime.Today.Day, 23, 59, 59, DateTimeKind.Local);
+			AddExpirationDateTimePicker.Value = DateTime.Today.AddYears(1).Add(new TimeSpan(23, 59, 59));
+			ChangeExpirationDateTimePicker.Value = DateTime.Today.AddYears(1).Add(new TimeSpan(23, 59, 59));
 			ChangeExpirationDateTimePicker.Enabled = false;
 		}
 

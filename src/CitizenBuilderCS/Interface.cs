@@ -123,6 +123,9 @@ namespace CitizenBuilder {
 			Check(aw_string_set(Attribute.AW_CITIZEN_NAME, name));
 			Check(aw_string_set(Attribute.AW_CITIZEN_PASSWORD, password));
 			Check(aw_string_set(Attribute.AW_CITIZEN_EMAIL, email));
+			Check(aw_bool_set(Attribute.AW_CITIZEN_ENABLED, 1));
+			Check(aw_int_set(Attribute.AW_CITIZEN_EXPIRATION_TIME, 0));
+			Check(aw_string_set(Attribute.AW_CITIZEN_COMMENT, ""));
 			Check(aw_citizen_add());
 			return aw_int(Attribute.AW_CITIZEN_NUMBER);
 		}

@@ -6,15 +6,10 @@ using Xunit;
 namespace CitizenBuilder.Tests {
 	public sealed class CitizenBuilderFormTests
 	{
-		/* Adds an active citizen the way the form does: AddCitizen, then the fields that it leaves as they were. */
+		/* Adds a citizen through Interface alone: enabled, never expiring, with no comment. */
 		private static int AddCitizen(string name)
 		{
-			AWCitizen citizen = Interface.GetCitizen(Interface.AddCitizen(name, "secret1", "old@mail.example"));
-			citizen.Enabled = true;
-			citizen.Expiration = 0;
-			citizen.Comment = "";
-			Interface.ChangeCitizen(citizen.Number, citizen);
-			return citizen.Number;
+			return Interface.AddCitizen(name, "secret1", "old@mail.example");
 		}
 
 		/* Runs the Change or Delete Citizens tab over the citizen numbers from start to last. */
@@ -91,6 +86,10 @@ namespace CitizenBuilder.Tests {
 					Assert.Equal(0, citizen.Expiration);
 					Assert.Equal("added", citizen.Comment);
 				}
+				AWCitizen next = Interface.GetCitizen(AddCitizen("Adder3"));
+				Assert.True(next.Enabled);
+				Assert.Equal(0, next.Expiration);
+				Assert.Equal("", next.Comment);
 			});
 		}
 
